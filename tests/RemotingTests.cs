@@ -15,7 +15,7 @@ namespace IBusiness.Tests
         {
             var channel = new TcpChannel(new Hashtable { { "port", 0 }, { "bindTo", "127.0.0.1" }, { "machineName", "127.0.0.1" } }, null, null);
             ChannelServices.RegisterChannel(channel, false);
-            var published = RemotingServices.Marshal(RemotingAgent.Value, "IBusiness.rem");
+            RemotingServices.Marshal(RemotingAgent.Value, "IBusiness.rem");
             string login = null;
             HNoReturnDelegate<Guid, string, string, string, bool> onLogin = (g, u, p, h, c) => login = u + "@" + h;
             HByReturnDelegate<string> version = () => "server 3.0";
