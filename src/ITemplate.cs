@@ -112,7 +112,7 @@ namespace IBusiness
             }
             public ISynStatus(string url)
             {
-                this.url = "/Business/SynMonitor/WsSynStatus.asmx";
+                this.url = url;
                 wsNamespace = "WsSynMonitor";
                 wsClassname = "WsSynStatus";
                 wm = new CommonData.WebServiceManager(this.url, wsNamespace, wsClassname);
@@ -130,7 +130,7 @@ namespace IBusiness
             }
             public ISynCommand(string url)
             {
-                this.url = "/Business/SynMonitor/WsSynCommand.asmx";
+                this.url = url;
                 wsNamespace = "WsSynMonitor";
                 wsClassname = "WsSynCommand";
                 wm = new CommonData.WebServiceManager(this.url, wsNamespace, wsClassname);
@@ -148,7 +148,7 @@ namespace IBusiness
             }
             public ISynLog(string url)
             {
-                this.url = "/Business/SynMonitor/WsSynLog.asmx";
+                this.url = url;
                 wsNamespace = "WsSynMonitor";
                 wsClassname = "WsSynLog";
                 wm = new CommonData.WebServiceManager(this.url, wsNamespace, wsClassname);
