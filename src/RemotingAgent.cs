@@ -335,17 +335,26 @@ namespace IBusiness
                         // BeginInvoke queues the handler to run asynchronously and returns at
                         // once. Only an exception thrown while dispatching reaches the catch
                         // below. An exception thrown inside the handler surfaces later, from
-                        // EndInvoke in the callback.
+                        // EndInvoke in the callback, where it is counted like a failed dispatch.
+                        // Success is recorded there once the handler has returned. Because the
+                        // setter also clears ErrorTimes, one successful call wipes out the
+                        // earlier failures.
                         item.Handler.BeginInvoke(
                             new AsyncCallback((result) =>
                                 {
-                                    ((CEventItem<HNoReturnDelegate>)result.AsyncState).
-                                        Handler.EndInvoke(result);
+                                    try
+                                    {
+                                        ((CEventItem<HNoReturnDelegate>)result.AsyncState).
+                                            Handler.EndInvoke(result);
+                                        item.LastSucceed = DateTime.Now;
+                                    }
+                                    catch
+                                    {
+                                        item.ErrorTimes++;
+                                        if (item.ErrorTimes >= MAX_DELEGATE_ERROR)
+                                            WebSiteInit -= item.Handler;
+                                    }
                                 }), item);
-                        // This is recorded as soon as the call has been queued, not when the
-                        // handler finishes. Because the setter also clears ErrorTimes, one
-                        // successful dispatch wipes out the earlier failures.
-                        item.LastSucceed = DateTime.Now;
                     }
                     catch
                     {
@@ -356,7 +365,10 @@ namespace IBusiness
                         // follows the same Equals-based match as a normal unsubscribe. Only the
                         // first entry equal to this handler is taken out.
                         if (item.ErrorTimes >= MAX_DELEGATE_ERROR)
+                        {
                             WebSiteInit -= item.Handler;
+                            i--;
+                        }
                     }
                 }
             }
@@ -389,12 +401,19 @@ namespace IBusiness
                         item.Handler.BeginInvoke(webSiteInfo,
                             new AsyncCallback((result) =>
                                 {
-                                    ((CEventItem<HNoReturnDelegate<Model.WebSiteInfo>>)
-                                        result.AsyncState).Handler.EndInvoke(result);
+                                    try
+                                    {
+                                        ((CEventItem<HNoReturnDelegate<Model.WebSiteInfo>>)
+                                            result.AsyncState).Handler.EndInvoke(result);
+                                        item.LastSucceed = DateTime.Now;
+                                    }
+                                    catch
+                                    {
+                                        item.ErrorTimes++;
+                                        if (item.ErrorTimes >= MAX_DELEGATE_ERROR)
+                                            WebSiteInsert -= item.Handler;
+                                    }
                                 }), item);
-                        // This is set when queuing succeeds. Because the setter also clears
-                        // ErrorTimes, a single good dispatch cancels the earlier failures.
-                        item.LastSucceed = DateTime.Now;
                     }
                     catch
                     {
@@ -402,7 +421,10 @@ namespace IBusiness
                         // WebSiteInsert.
                         item.ErrorTimes++;
                         if (item.ErrorTimes >= MAX_DELEGATE_ERROR)
+                        {
                             WebSiteInsert -= item.Handler;
+                            i--;
+                        }
                     }
                 }
             }
@@ -431,10 +453,19 @@ namespace IBusiness
                         item.Handler.BeginInvoke(webSiteInfo,
                             new AsyncCallback((result) =>
                                 {
-                                    ((CEventItem<HNoReturnDelegate<Model.WebSiteInfo>>)
-                                        result.AsyncState).Handler.EndInvoke(result);
+                                    try
+                                    {
+                                        ((CEventItem<HNoReturnDelegate<Model.WebSiteInfo>>)
+                                            result.AsyncState).Handler.EndInvoke(result);
+                                        item.LastSucceed = DateTime.Now;
+                                    }
+                                    catch
+                                    {
+                                        item.ErrorTimes++;
+                                        if (item.ErrorTimes >= MAX_DELEGATE_ERROR)
+                                            WebSiteUpdate -= item.Handler;
+                                    }
                                 }), item);
-                        item.LastSucceed = DateTime.Now;
                     }
                     catch
                     {
@@ -442,7 +473,10 @@ namespace IBusiness
                         // WebSiteUpdate.
                         item.ErrorTimes++;
                         if (item.ErrorTimes >= MAX_DELEGATE_ERROR)
+                        {
                             WebSiteUpdate -= item.Handler;
+                            i--;
+                        }
                     }
                 }
             }
@@ -471,10 +505,19 @@ namespace IBusiness
                         item.Handler.BeginInvoke(guid,
                             new AsyncCallback((result) =>
                                 {
-                                    ((CEventItem<HNoReturnDelegate<Guid>>)
-                                        result.AsyncState).Handler.EndInvoke(result);
+                                    try
+                                    {
+                                        ((CEventItem<HNoReturnDelegate<Guid>>)
+                                            result.AsyncState).Handler.EndInvoke(result);
+                                        item.LastSucceed = DateTime.Now;
+                                    }
+                                    catch
+                                    {
+                                        item.ErrorTimes++;
+                                        if (item.ErrorTimes >= MAX_DELEGATE_ERROR)
+                                            WebSiteDelete -= item.Handler;
+                                    }
                                 }), item);
-                        item.LastSucceed = DateTime.Now;
                     }
                     catch
                     {
@@ -482,7 +525,10 @@ namespace IBusiness
                         // WebSiteDelete.
                         item.ErrorTimes++;
                         if (item.ErrorTimes >= MAX_DELEGATE_ERROR)
+                        {
                             WebSiteDelete -= item.Handler;
+                            i--;
+                        }
                     }
                 }
             }
@@ -513,10 +559,19 @@ namespace IBusiness
                         item.Handler.BeginInvoke(
                             new AsyncCallback((result) =>
                                 {
-                                    ((CEventItem<HNoReturnDelegate>)result.AsyncState).
-                                        Handler.EndInvoke(result);
+                                    try
+                                    {
+                                        ((CEventItem<HNoReturnDelegate>)result.AsyncState).
+                                            Handler.EndInvoke(result);
+                                        item.LastSucceed = DateTime.Now;
+                                    }
+                                    catch
+                                    {
+                                        item.ErrorTimes++;
+                                        if (item.ErrorTimes >= MAX_DELEGATE_ERROR)
+                                            WebSiteClear -= item.Handler;
+                                    }
                                 }), item);
-                        item.LastSucceed = DateTime.Now;
                     }
                     catch
                     {
@@ -524,7 +579,10 @@ namespace IBusiness
                         // WebSiteClear.
                         item.ErrorTimes++;
                         if (item.ErrorTimes >= MAX_DELEGATE_ERROR)
+                        {
                             WebSiteClear -= item.Handler;
+                            i--;
+                        }
                     }
                 }
             }
@@ -2079,9 +2137,9 @@ namespace IBusiness
             /// </summary>
             public T Handler;
             /// <summary>
-            /// This counts consecutive failures to dispatch to Handler. The raise methods compare
-            /// it against MAX_DELEGATE_ERROR and unsubscribe the handler once it reaches that
-            /// value.
+            /// This counts consecutive failures to dispatch to or run Handler. The raise methods
+            /// and their callbacks compare it against MAX_DELEGATE_ERROR and unsubscribe the
+            /// handler once it reaches that value.
             /// </summary>
             public int ErrorTimes;
             /// <summary>
@@ -2106,7 +2164,7 @@ namespace IBusiness
             {
                 get { return _LastSucceed; }
                 // Assigning LastSucceed also clears ErrorTimes. The error count therefore measures
-                // failures since the last successful dispatch, not failures over the subscriber's
+                // failures since the last successful call, not failures over the subscriber's
                 // lifetime. For example, 9 failures, one success and then 9 more failures never
                 // reach the limit of 10.
                 set

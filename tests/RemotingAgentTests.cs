@@ -4,6 +4,7 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
+using System.Threading;
 using Arguments.Named;
 using Entity;
 using Model;
@@ -172,23 +173,29 @@ namespace IBusiness.Tests
         }
 
         [Fact]
-        public void WebSiteSubscriberIsDroppedAtTheTenthFailedDispatch()
+        public void WebSiteSubscriberIsDroppedAtTheTenthFailure()
         {
             HNoReturnDelegate refused = () => { };
             refused += () => { };
+            HNoReturnDelegate throws = () => { throw new InvalidOperationException("gone"); };
             Agent.WebSiteClear += refused;
+            Agent.WebSiteClear += throws;
             var list = (IList)typeof(RemotingAgent).GetField("_WebSiteClearEventList",
                 System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
             try
             {
                 for (int i = 0; i < 9; i++) Agent.OnWebSiteClear();
-                Assert.Single(list);
+                Thread.Sleep(300);
+                Assert.Equal(2, list.Count);
                 Agent.OnWebSiteClear();
+                // The one that throws goes when its tenth call has ended.
+                for (int i = 0; i < 50 && list.Count > 0; i++) Thread.Sleep(100);
                 Assert.Empty(list);
             }
             finally
             {
                 Agent.WebSiteClear -= refused;
+                Agent.WebSiteClear -= throws;
             }
         }
 
